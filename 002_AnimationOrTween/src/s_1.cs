@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class s_1 : MonoBehaviour {
+
+	void OnClick () {
+			
+            // Must match a scene name included in the build settings.
+            Application.LoadLevel("s_1");
+					
+	}
+}
