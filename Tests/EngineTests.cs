@@ -36,4 +36,15 @@ public class EngineTests
 		bar.OnGUI();
 		Assert.Equal("20\ndraw bar10\n-20\ndraw bar0\n", output.ToString());
 	}
+
+	[Fact]
+	public void GameOverRestoresTimeScaleThenLoadsMain2 ()
+	{
+		GameObject button = new GameObject("over");
+		button.AddComponent<over>();
+		Time.timeScale = 0;
+		button.SendMessage("OnClick");
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal("main_2", Application.loadedLevelName);
+	}
 }
