@@ -8,7 +8,7 @@ static class Program
 	static void Main (string[] args)
 	{
 		string part = args.Length > 0 ? args[0] : "";
-		if (part != "002_AnimationOrTween") {
+		if (part != "ngui") {
 			GameObject player = new GameObject("Player");
 			player.AddComponent<BarDisplay>().TextureList = Enumerable.Range(0, 11).Select(i => new Texture2D { name = "bar" + i }).ToArray();
 			player.AddComponent<Player>();
@@ -22,7 +22,7 @@ static class Program
 			new GameObject("h_3").AddComponent<h_3>();
 			new GameObject("h_4").AddComponent<h_4>();
 		}
-		if (part != "001_part") {
+		if (part != "gui") {
 			GameObject timer = new GameObject("Timer");
 			timer.AddComponent<time>().Label = timer.AddComponent<UILabel>();
 			new GameObject("s_1").AddComponent<s_1>();

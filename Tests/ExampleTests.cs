@@ -19,7 +19,7 @@ public class ExampleTests
 	[Fact]
 	public void HealthCountsDownOnTheBarThenLoadsLevelA ()
 	{
-		string output = Play("001_part", "wait 36\nwait 9.98\nwait 0.02\n");
+		string output = Play("gui", "wait 36\nwait 9.98\nwait 0.02\n");
 		Assert.StartsWith("2\ndraw bar2\nlabel \"\"\n", output);
 		Assert.True(output.IndexOf("load level a") > output.IndexOf("time 45.98"));
 	}
@@ -27,22 +27,22 @@ public class ExampleTests
 	[Fact]
 	public void FireAndJumpCycleTheSkiesAndEscapeFreesTheCursor ()
 	{
-		string output = Play("001_part", "press Jump\npress Fire1\npress Fire1\npress escape\n");
+		string output = Play("gui", "press Jump\npress Fire1\npress Fire1\npress escape\n");
 		Assert.Contains("Sky shows \"Sky1\"\nskybox Sky1, cursor hidden locked", output);
 		Assert.Contains("Sky shows \"Sky2\"\nskybox Sky2, cursor hidden locked", output);
 		Assert.EndsWith("Sky shows \"Sky0\"\nskybox Sky0, cursor shown free, level start, time 0, timeScale 1\n", output);
 	}
 
 	[Theory]
-	[InlineData("001_part", "h_1", "help_1")]
-	[InlineData("001_part", "h_2", "help_2")]
-	[InlineData("001_part", "h_3", "help_3")]
-	[InlineData("001_part", "h_4", "help_4")]
-	[InlineData("002_AnimationOrTween", "s_1", "s_1")]
-	[InlineData("002_AnimationOrTween", "s_2", "s_2")]
-	[InlineData("002_AnimationOrTween", "s_3", "s_3")]
-	[InlineData("002_AnimationOrTween", "s_4", "s_4")]
-	[InlineData("002_AnimationOrTween", "over", "main_2")]
+	[InlineData("gui", "h_1", "help_1")]
+	[InlineData("gui", "h_2", "help_2")]
+	[InlineData("gui", "h_3", "help_3")]
+	[InlineData("gui", "h_4", "help_4")]
+	[InlineData("ngui", "s_1", "s_1")]
+	[InlineData("ngui", "s_2", "s_2")]
+	[InlineData("ngui", "s_3", "s_3")]
+	[InlineData("ngui", "s_4", "s_4")]
+	[InlineData("ngui", "over", "main_2")]
 	public void ClickLoadsItsLevel (string part, string name, string level)
 	{
 		Assert.Contains("load level " + level + "\n", Play(part, "click " + name + "\n"));
@@ -51,14 +51,14 @@ public class ExampleTests
 	[Fact]
 	public void OnlyPlayerEnteringTheGoalWins ()
 	{
-		Assert.DoesNotContain("load level", Play("001_part", "enter Goal Box\n"));
-		Assert.Contains("load level winner\n", Play("001_part", "enter Goal Player\n"));
+		Assert.DoesNotContain("load level", Play("gui", "enter Goal Box\n"));
+		Assert.Contains("load level winner\n", Play("gui", "enter Goal Player\n"));
 	}
 
 	[Fact]
 	public void TimerCountsDownThenKeepsItsLastText ()
 	{
-		string output = Play("002_AnimationOrTween", "wait 10\nwait 45\n");
+		string output = Play("ngui", "wait 10\nwait 45\n");
 		Assert.Contains("Timer shows \"Time : 40\"", output);
 		Assert.EndsWith("Timer shows \"Time : 0\"\nskybox none, cursor shown free, level start, time 55, timeScale 1\n", output);
 	}
@@ -66,7 +66,7 @@ public class ExampleTests
 	[Fact]
 	public void AnalyticsSessionResumesPausesByTurnsAndEndsAcrossLevelLoads ()
 	{
-		string output = Play("002_AnimationOrTween", "click s_2\npause\npause\nquit\n");
+		string output = Play("ngui", "click s_2\npause\npause\nquit\n");
 		string[] calls = output.Split('\n').Where(line => line.StartsWith("Analytics.")).ToArray();
 		Assert.Equal(new[] { "Analytics.onResume(\"\", \"\")", "Analytics.onPause()", "Analytics.onResume(\"\", \"\")", "Analytics.onKillProcess()" }, calls);
 	}
