@@ -15,14 +15,12 @@ public class BarDisplay : MonoBehaviour {
 	// index into the texture array for the current value
 	public virtual int GetPercent (float cur, float max)
 	{
-		// Scales the ratio onto texture indices; with 11 textures, 45 of 45 gives 10 and 9 gives
-		// 2.
+		// Scales the ratio onto texture indices; with 11 textures, 45 of 45 gives 10 and 9 gives 2.
 		float pc = ((cur / max) * (TextureList.Length - 1));
 
 		// Values strictly between 0 and 1 become 1 so a little remaining time still shows a step.
 		if(!(pc >= 1) && !(pc <= 0))
 			pc=1;
-		// any small positive value shows at least the first step
 		return Mathf.RoundToInt(pc); // return to nearest
 	}
 

@@ -16,8 +16,7 @@ public class Logic : MonoBehaviour {
 		// Assumes skies holds at least one material; an empty array throws here.
 		RenderSettings.skybox = skies[currentMaterial];
 		skyNameGuiText.text = skies[currentMaterial].name;
-		// Cursor starts hidden and locked; escape in Update is the only path shown that releases
-		// it.
+		// Cursor starts hidden and locked; escape in Update is the only path shown that releases it.
 		Screen.showCursor = false;
 		Screen.lockCursor = true;
 	}
