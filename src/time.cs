@@ -9,7 +9,7 @@ public class time : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Turns duration into an end time: started at 3s, ends at 53s.
+		// Turns the duration into an end time counted from Start.
 		allTime = allTime + Time.time;
 		
 	}
