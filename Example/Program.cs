@@ -35,6 +35,7 @@ static class Program
 		Application.loadedLevelName = "start";
 		Send("Awake");
 		Send("Start");
+		Send("OnApplicationPause", false);
 		int steps = 0;
 		string line;
 		while ((line = Console.ReadLine()) != null) {
@@ -62,7 +63,8 @@ static class Program
 				Frame();
 				break;
 			case "pause":
-				Send("OnApplicationPause");
+			case "resume":
+				Send("OnApplicationPause", words[0] == "pause");
 				break;
 			case "quit":
 				Send("OnApplicationQuit");
@@ -71,11 +73,11 @@ static class Program
 		}
 	}
 
-	static void Send (string message)
+	static void Send (string message, object value = null)
 	{
 		foreach (GameObject g in GameObject.scene.ToArray())
 			if (GameObject.scene.Contains(g))
-				g.SendMessage(message);
+				g.SendMessage(message, value);
 	}
 
 	static void Frame ()

@@ -64,10 +64,10 @@ public class ExampleTests
 	}
 
 	[Fact]
-	public void AnalyticsSessionResumesPausesByTurnsAndEndsAcrossLevelLoads ()
+	public void AnalyticsSessionFollowsThePauseStateAndEndsAcrossLevelLoads ()
 	{
-		string output = Play("ngui", "click s_2\npause\npause\nquit\n");
+		string output = Play("ngui", "click s_2\npause\nresume\nquit\n");
 		string[] calls = output.Split('\n').Where(line => line.StartsWith("Analytics.")).ToArray();
-		Assert.Equal(new[] { "Analytics.onResume(\"\", \"\")", "Analytics.onPause()", "Analytics.onResume(\"\", \"\")", "Analytics.onKillProcess()" }, calls);
+		Assert.Equal(new[] { "Analytics.onResume(\"\", \"\")", "Analytics.onResume(\"\", \"\")", "Analytics.onPause()", "Analytics.onResume(\"\", \"\")", "Analytics.onKillProcess()" }, calls);
 	}
 }

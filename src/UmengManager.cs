@@ -13,16 +13,16 @@ public class UmengManager : MonoBehaviour {
 
 	}
 
-    void OnApplicationPause()
+    void OnApplicationPause(bool pauseStatus)
     {
 
-        if (isPause)
+        if (pauseStatus)
             Analytics.onPause();
         else
             Analytics.onResume(Analytics.AppKey, Analytics.ChannelId);
 
-        // Each callback flips the flag, so calls alternate between pause and resume.
-        isPause = !isPause;
+        // Remembers the state the engine reported last.
+        isPause = pauseStatus;
 
     }
 
